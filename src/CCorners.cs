@@ -118,15 +118,15 @@ namespace ParallelPryam
                 // The sum is 180 here and never zero, so this block always runs.
                 if ((i + j) != 0)
                 {
-                    // A single pass divides once by each k in order and may stop short of lowest
-                    // terms: 120/60 becomes 60/30, then 20/10, then 4/2. The sum starts at 180 and
-                    // each step divides both parts by a common k, so it stays a divisor of 180 and
-                    // the loop ends after one pass.
+                    // Each k divides both parts for as long as it can, so the fraction ends in
+                    // lowest terms: 120/60 becomes 2/1, 156/24 becomes 13/2. The sum starts at 180
+                    // and each step divides both parts by a common k, so it stays a divisor of 180
+                    // and the loop ends after one pass.
                     do
                     {
                         for (k = 2; k < 90; k++)
                         {
-                            if (i % k == 0 && j % k == 0)
+                            while (i % k == 0 && j % k == 0)
                                 //если числитель и знаменатель дробей имеют общие делители - сокращаем
                             {
                                 i /= k;

@@ -34,12 +34,12 @@ namespace ParallelPryam
         //поиск первой нерешенной задачи
         public void FindFirstNonSolved()
         {
-            // Scans task by task, then exercise within each task. If every task is solved, both
-            // fields keep their previous values.
+            // Scans exercise by exercise, then task within each exercise. If every task is solved,
+            // both fields keep their previous values.
             int i, j;
-            for (j = 0; j < 4; j++)
+            for (i = 0; i < 4; i++)
             {
-                for (i = 0; i < 4; i++)
+                for (j = 0; j < 4; j++)
                 {
                     if (arrResult[i, j] == false)
                     {
@@ -82,14 +82,14 @@ namespace ParallelPryam
         //	•менее 50% верных ответов - "плохо".
         public int Mark()
         {
-            // With 16 tasks: 15 solved is 0.9375 and gives 5, 14 gives 4, and 12 is exactly 0.75,
-            // which is not above the limit and gives 3. Eight solved (0.5) gives 2.
+            // With 16 tasks: 15 solved is 0.9375 and gives 5, 14 and 12 (exactly 0.75) give 4,
+            // 11 and 8 (exactly 0.5) give 3, 7 gives 2.
             double n_percent = n_SolvedNumbers / n_AllNumbers;
             if (n_percent > 0.90)
                 return 5;
-            if (n_percent > 0.75)
+            if (n_percent >= 0.75)
                 return 4;
-            if (n_percent > 0.50)
+            if (n_percent >= 0.50)
                 return 3;
             return 2;
         }
