@@ -285,6 +285,7 @@ namespace ParallelPryam
             }
             else
                 str_name = "Безымянный";
+            obj_F.Dispose();
         }
 
         //вернуть true, если все задачи решены верно

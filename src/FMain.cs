@@ -198,6 +198,7 @@ namespace ParallelPryam
 			obj_F.SetTop(this.Top + this.Height / 2 - obj_F.Height / 2);
 			obj_F.SetLeft(this.Left + this.Width / 2 - obj_F.Width / 2);
 			obj_F.ShowDialog();
+			obj_F.Dispose();
 		}
 
 		private void ShowFirstNonSolved()

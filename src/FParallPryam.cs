@@ -276,6 +276,7 @@ namespace ParallelPryam
 				m_pen.Dispose();
 				t_pen.Dispose();
 				m_brush.Dispose();
+				sf.Dispose();
 				// g was made by CreateGraphics in this method, so it is released here.
 				g.Dispose();
 

@@ -97,6 +97,7 @@ namespace ParallelPryam
 		
 			m_brush.Dispose();
 			t_pen.Dispose();
+			sf.Dispose();
 			// Created by CreateGraphics above, so disposed here.
 			g.Dispose();
 		}
