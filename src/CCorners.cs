@@ -23,7 +23,7 @@ namespace ParallelPryam
             return n_NumberOfTask;
         }
 
-        public void SetNubmerOfTask(int n_value)
+        public void SetNumberOfTask(int n_value)
         {
             n_NumberOfTask = n_value;
         }

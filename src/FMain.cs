@@ -162,7 +162,7 @@ namespace ParallelPryam
 			n_Upr = n_UprValue;
 			n_Task = n_TaskValue;
 			CCorners m_corners = m_user.GetCorners(n_Upr, n_Task);
-			m_corners.SetNubmerOfTask(n_Task);
+			m_corners.SetNumberOfTask(n_Task);
 			fParallPryam1.SetCorners(m_corners);
 			// The labels name the angles of the "Найти" row: 2 and 3 for task 1, else 1 and 2.
 			if (n_Task == 1)
