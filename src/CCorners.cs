@@ -109,7 +109,7 @@ namespace ParallelPryam
                 n_Corner_1 = n_value;
                 // The second angle is the supplement, so the two always sum to 180.
                 n_Corner_2 = 180 - n_Corner_1;
-                n_K = ((double)n_Corner_1) / ((double)n_Corner_2);
+                n_K = (double)n_Corner_1 / n_Corner_2;
                 n_Corner_3 = n_Corner_1;
                 // For 120 the result is 120 - 60 = 60.
                 n_alpha = n_Corner_1 - n_Corner_2;
@@ -145,7 +145,7 @@ namespace ParallelPryam
             var obj_rnd = new System.Random();
             // Next(90) yields 0..89, so the angle falls in 90..179; at 90 both angles are 90 and
             // the ratio is 1.
-            int n_r = obj_rnd.Next((90)) + 90; //выбираем внутренний угол пирамиды
+            int n_r = obj_rnd.Next(90) + 90; //выбираем внутренний угол пирамиды
             GenerateTask(n_r);
         }
 
@@ -158,7 +158,7 @@ namespace ParallelPryam
             // (5).
             while ((n_K % 1) != 0)
             {
-                int n_r = obj_rnd.Next((90)) + 90; //выбираем внутренний угол пирамиды
+                int n_r = obj_rnd.Next(90) + 90; //выбираем внутренний угол пирамиды
                 GenerateTask(n_r);
             }
         }
@@ -166,20 +166,20 @@ namespace ParallelPryam
         public void GenerateTask_3()
         {
             var obj_rnd = new System.Random();
-            int n_r = obj_rnd.Next((90)) + 90;
+            int n_r = obj_rnd.Next(90) + 90;
             GenerateTask(n_r); //выбираем внутренний угол пирамиды
         }
 
         public void GenerateTask_4()
         {
             var obj_rnd = new System.Random();
-            int n_r = obj_rnd.Next((90)) + 90; //выбираем внутренний угол пирамиды
+            int n_r = obj_rnd.Next(90) + 90; //выбираем внутренний угол пирамиды
             GenerateTask(n_r);
             // Rejects angles whose fraction did not shrink, such as a prime 97 giving 97/83, so
             // the fraction always needs reducing.
             while (n_Chislit == n_Corner_1 || n_Znamenat == n_Corner_2 || n_Chislit == 0 || n_Znamenat == 0)
             {
-                n_r = obj_rnd.Next((90)) + 90;
+                n_r = obj_rnd.Next(90) + 90;
                 GenerateTask(n_r);
             }
         }

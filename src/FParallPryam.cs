@@ -80,7 +80,6 @@ namespace ParallelPryam
 		/// </summary>
 		private void DrawCorner(Graphics m_g, Pen m_p, float m_x, float m_y, float m_w, float m_h)
 		{
-			RectangleF m_rect = new RectangleF(m_x, m_y, m_w, m_h);
 			m_g.DrawLine(m_p, m_x, m_y + m_h, m_x + m_w, m_y + m_h);
 
 			m_g.DrawLine(m_p, m_x, m_y + m_h, m_x + m_w, m_y);
@@ -113,13 +112,13 @@ namespace ParallelPryam
 			float ry = h/6 - t_size.Height;
 			// Keeps label a inside the top edge when the font is taller than h/6.
 			if ( ry < 0) ry = 0;
-			RectangleF t_rect = new RectangleF((float)(w/10), ry, w/10 + t_size.Width*2, ry + t_size.Height);
+			RectangleF t_rect = new RectangleF(w/10, ry, w/10 + t_size.Width*2, ry + t_size.Height);
 			StringFormat sf = new StringFormat();
 			sf.Alignment = StringAlignment.Near;
 			g.DrawString("a", this.Font, m_brush, t_rect, sf);
 		
 			ry = 5*(h/6) - t_size.Height;
-			t_rect = new RectangleF((float)(w/10), ry, w/10 + t_size.Width*2, ry + t_size.Height);
+			t_rect = new RectangleF(w/10, ry, w/10 + t_size.Width*2, ry + t_size.Height);
 
 			t_size = g.MeasureString("b", this.Font);
 			g.DrawString("b", this.Font, m_brush, t_rect, sf);

@@ -90,7 +90,7 @@ namespace ParallelPryam
 			sf.Alignment = StringAlignment.Near;
 			Brush m_brush = new SolidBrush(Color.Black);
 			RectangleF t_rect = new RectangleF(rx, ry, x1 - rx, y1 - ry);
-			string t_string = String.Format("{0}", n_Num.ToString());
+			string t_string = n_Num.ToString();
 			g.DrawString(t_string, this.Font, m_brush, t_rect, sf);
 
 			//Освобождение графических средств
