@@ -10,7 +10,7 @@ namespace ParallelPryam
 	/// </summary>
 	public class FResult : System.Windows.Forms.Form
 	{
-		private System.Windows.Forms.Button button1;
+		private System.Windows.Forms.Button btnOK;
 		private System.Windows.Forms.Label lblRes;
 		private System.ComponentModel.Container components = null;
 
@@ -42,18 +42,18 @@ namespace ParallelPryam
 		/// </summary>
 		private void InitializeComponent()
 		{
-			this.button1 = new System.Windows.Forms.Button();
+			this.btnOK = new System.Windows.Forms.Button();
 			this.lblRes = new System.Windows.Forms.Label();
 			this.SuspendLayout();
 			// 
-			// button1
+			// btnOK
 			// 
-			this.button1.Location = new System.Drawing.Point(224, 80);
-			this.button1.Name = "button1";
-			this.button1.Size = new System.Drawing.Size(56, 32);
-			this.button1.TabIndex = 0;
-			this.button1.Text = "OK";
-			this.button1.Click += new System.EventHandler(this.button1_Click);
+			this.btnOK.Location = new System.Drawing.Point(224, 80);
+			this.btnOK.Name = "btnOK";
+			this.btnOK.Size = new System.Drawing.Size(56, 32);
+			this.btnOK.TabIndex = 0;
+			this.btnOK.Text = "OK";
+			this.btnOK.Click += new System.EventHandler(this.btnOK_Click);
 			// 
 			// lblRes
 			// 
@@ -72,7 +72,7 @@ namespace ParallelPryam
 			this.ClientSize = new System.Drawing.Size(288, 134);
 			this.Controls.AddRange(new System.Windows.Forms.Control[] {
 																		  this.lblRes,
-																		  this.button1});
+																		  this.btnOK});
 			this.MaximizeBox = false;
 			this.MinimizeBox = false;
 			this.Name = "FResult";
@@ -125,31 +125,31 @@ namespace ParallelPryam
 				case 1://Правильно
 					this.BackColor = Color.Lime;
 					this.lblRes.BackColor = Color.Lime;
-					this.button1.BackColor = Color.Lime;
+					this.btnOK.BackColor = Color.Lime;
 					this.lblRes.ForeColor = Color.Black;
 					this.lblRes.Text = "Правильно";
-					this.button1.ForeColor = Color.Black;
+					this.btnOK.ForeColor = Color.Black;
 					break;
 				case 2: //Ошибка
 					this.BackColor = Color.Black;
 					this.lblRes.BackColor = Color.Black;
-					this.button1.BackColor = Color.Black;
+					this.btnOK.BackColor = Color.Black;
 					this.lblRes.ForeColor = Color.White;
 					this.lblRes.Text = "Ошибка";
-					this.button1.ForeColor = Color.White;
+					this.btnOK.ForeColor = Color.White;
 					break;
 				case 3: //Все решено
 					this.BackColor = Color.Purple;
 					this.lblRes.BackColor = Color.Purple;
-					this.button1.BackColor = Color.Purple;
+					this.btnOK.BackColor = Color.Purple;
 					this.lblRes.ForeColor = Color.Yellow;
 					this.lblRes.Text = "Все решено";
-					this.button1.ForeColor = Color.Yellow;
+					this.btnOK.ForeColor = Color.Yellow;
 					break;
 			}
 		}
 
-		private void button1_Click(object sender, System.EventArgs e)
+		private void btnOK_Click(object sender, System.EventArgs e)
 		{
 			this.Close();
 		}
